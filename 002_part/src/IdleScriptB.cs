@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Start, Update and Main are all empty, so this component does nothing.
+/// </summary>
+[System.Serializable]
+public class IdleScriptB : MonoBehaviour
+{
+
+
+	
+	// Use this for initialization
+	public new void  Start (){
+		
+	}
+	
+	// Update is called once per frame
+	public new void  Update (){
+		
+	}
+	public new void  Main (){
+		
+	}
+}

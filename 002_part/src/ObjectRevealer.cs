@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class ObjectRevealer : MonoBehaviour
+{
+	public GameObject iaso;
+	
+	/// <summary>
+	/// Only ever shows iaso, and never hides it again.
+	/// </summary>
+	public virtual void  ShowObject ()
+	{
+		iaso.active = true;
+	}
+	
+	public virtual void  Main ()
+	{
+	}
+	
+}

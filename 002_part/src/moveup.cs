@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Every method is empty, so this component does nothing.
+/// </summary>
+[Serializable]
+public class moveup : MonoBehaviour
+{
+	public moveup ()
+	{
+	}
+	
+	public virtual void  Start ()
+	{
+	}
+	
+	public virtual void  Update ()
+	{
+	}
+	
+	public virtual void  Main ()
+	{
+	}
+	
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+[System.Serializable]
+public class showa : MonoBehaviour
+{
+	public  GameObject obj;
+	public new void  shows (){
+		
+	// Enables obj when shows is called. Nothing here disables it again.
+	obj.active = true;
+	}
+	public new void  Main (){
+		
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class start : MonoBehaviour
+{
+public GameObject carprs;
+
+	public new void  Start (){
+	carprs = GameObject.Find ("carprs");
+	
+	transform.position = carprs.transform.position;
+	transform.rotation = carprs.transform.rotation;
+		float k;
+		Vector3 l = transform.position;
+		// Copies carprs's pose, then raises it 0.8 units. carprs must exist at Start.
+		l.y = k = transform.position.y +0.8f;
+		
+		transform.position = l;
+	}
+	public new void  Main (){
+		
+	}
+}

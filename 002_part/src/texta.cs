@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// target is never read, and Update and Main are empty.
+/// </summary>
+[System.Serializable]
+public class texta : MonoBehaviour
+{
+public GUIText target;
+
+	public new void  Update (){
+		
+	}
+	public new void  Main (){
+		
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class timetext : MonoBehaviour
+{
+
+	public float tim;
+			
+		public new IEnumerator Start (){
+		// Clears the Text after tim seconds. This needs a UI Text component here.
+		yield return new WaitForSeconds(tim);
+		
+		((UnityEngine.UI.Text) GetComponent(typeof(UnityEngine.UI.Text))).text = "";
+		}
+	
+		
+	public new void  Main (){
+		
+	}
+}
