@@ -475,16 +475,18 @@ namespace UnityEngine
                     Step(r);
                 }
             }
-            foreach (Object o in destroying.ToArray()) DestroyNow(o);
+            Object[] doomed = destroying.ToArray();
             destroying.Clear();
-            foreach ((string level, AsyncOperation additive) in loads.ToArray())
+            foreach (Object o in doomed) DestroyNow(o);
+            var due = loads.ToArray();
+            loads.Clear();
+            foreach ((string level, AsyncOperation additive) in due)
             {
                 if (additive == null)
                     foreach (GameObject o in objects.ToArray()) if (o.transform.parent == null && !o.kept) DestroyNow(o);
                 SceneManager.sceneLoaded?.Invoke(level);
                 if (additive != null) additive.isDone = true;
             }
-            loads.Clear();
             Input.keysDown.Clear();
         }
 

@@ -33,11 +33,11 @@ public class HeliController : MonoBehaviour
     {
         // Forwards and backwards follow the facing, left and right turn it, up and down change
         // the height.
-        if (forward) transform.position = transform.position + transform.forward * (forwardSpeed * Time.deltaTime);
-        if (backward) transform.position = transform.position - transform.forward * (forwardSpeed * Time.deltaTime);
+        if (forward) transform.position += transform.forward * (forwardSpeed * Time.deltaTime);
+        if (backward) transform.position -= transform.forward * (forwardSpeed * Time.deltaTime);
         if (left) transform.Rotate(0, -turnSpeed * Time.deltaTime, 0);
         if (right) transform.Rotate(0, turnSpeed * Time.deltaTime, 0);
-        if (up) transform.position = transform.position + new Vector3(0, climbSpeed * Time.deltaTime, 0);
-        if (down) transform.position = transform.position - new Vector3(0, climbSpeed * Time.deltaTime, 0);
+        if (up) transform.position += new Vector3(0, climbSpeed * Time.deltaTime, 0);
+        if (down) transform.position -= new Vector3(0, climbSpeed * Time.deltaTime, 0);
     }
 }
