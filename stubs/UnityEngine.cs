@@ -107,7 +107,7 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+        public string tag { get { return gameObject.tag; } }
         public bool active { get { return gameObject.active; } set { gameObject.active = value; } }
 
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
