@@ -62,6 +62,7 @@ namespace UnityEngine
             get { return activeSelf && (transform.parent == null || transform.parent.gameObject.active); }
             set
             {
+                if (destroyed) throw new InvalidOperationException("The GameObject " + name + " has been destroyed but is still being accessed.");
                 bool was = active;
                 activeSelf = value;
                 if (active != was) Host.Activate(this, !was);

@@ -74,6 +74,7 @@ public class GameManagerTests : SceneTest
         Time.timeScale = 0;
 
         manager.loadLevel("12");
+        manager.loadLevel("13");
         Assert.Equal(12, manager.nowlev.transform.position.y);
         Assert.Equal(1, Time.timeScale);
         Run(4);

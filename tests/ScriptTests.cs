@@ -283,6 +283,7 @@ public class ScriptTests : SceneTest
         Run(2);
         Assert.False(tutorial);
         Assert.NotNull(GameObject.Find("tutorial trigger"));
+        GameObject.Find("tutorial trigger").SendMessage("OnTriggerEnter", Tagged("ololo"));
     }
 
     [Fact]

@@ -165,7 +165,6 @@ public class GameManager : MonoBehaviour
 
             // Loading a level always resets the time scale, ending any pause.
             Time.timeScale = 1f;
-            isLoading = false;
         }
     }
 
@@ -211,6 +210,7 @@ public class GameManager : MonoBehaviour
             loadingTime += Time.deltaTime;
             yield return null;
         } while (!asyncOperation.isDone);
+        isLoading = false;
 
         // Removes the loading screen, which must carry the "Loading" tag.
         DestroyImmediate(GameObject.FindWithTag("Loading"));

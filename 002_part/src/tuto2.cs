@@ -7,8 +7,8 @@ public class tuto2 : MonoBehaviour
 public GameObject tutorial;
 public bool UseOwnAnimation;	
 	public new IEnumerator OnTriggerEnter (Collider heli){
-		// Only colliders tagged ololo start the tutorial.
-		if(heli.tag == "ololo")
+		// Only colliders tagged ololo start the tutorial, while it has not been destroyed.
+		if(heli.tag == "ololo" && tutorial)
 		{
 			tutorial.active = true;
 			// eng5 plays its own animation, then after two seconds it and this trigger are
