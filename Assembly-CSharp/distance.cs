@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class distance : MonoBehaviour
@@ -59,7 +58,7 @@ public class distance : MonoBehaviour
 		{
 			float k;
 			k = PreviousDistance - 75;
-			((Text)(object)GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, k.ToString("f0")), " M");
+			((Text)(object)GetComponent(typeof(Text))).text = k.ToString("f0") + " M";
 		}
 		else
 		{
