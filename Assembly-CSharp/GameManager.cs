@@ -62,7 +62,7 @@ public class GameManager : MonoBehaviour
             Debug.LogWarning("Banner ID has not been set!");
         }
         //Prevent the screen from sleeping
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
         Instance.interstitialPending = true; //This will make it load the interstitial on the loading screen
         loadSaveData();

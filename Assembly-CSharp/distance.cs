@@ -33,7 +33,7 @@ public class distance : MonoBehaviour
 		yield return new WaitForSeconds(1);
 		target = GameObject.Find("Ferrari 360(Clone)").transform;
 		torial1 = true;
-		((showa)(object)GameObject.Find("HIDE").GetComponent(typeof(showa))).shows();
+		((showa)GameObject.Find("HIDE").GetComponent(typeof(showa))).shows();
 		already = true;
 	}
 	
@@ -58,11 +58,11 @@ public class distance : MonoBehaviour
 		{
 			float k;
 			k = PreviousDistance - 75;
-			((Text)(object)GetComponent(typeof(Text))).text = k.ToString("f0") + " M";
+			((Text)GetComponent(typeof(Text))).text = k.ToString("f0") + " M";
 		}
 		else
 		{
-			((Text)(object)GetComponent(typeof(Text))).text = string.Empty;
+			((Text)GetComponent(typeof(Text))).text = string.Empty;
 			if (torial2)
 			{
 				StepTwoObject.active = false;
@@ -70,7 +70,7 @@ public class distance : MonoBehaviour
 		}
 		
 		// Stored after display, so the label is always one frame behind.
-		PreviousDistance = (float)dist;
+		PreviousDistance = dist;
 	}
 	
 	public virtual void  Main ()

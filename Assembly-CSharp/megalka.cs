@@ -20,7 +20,7 @@ public class megalka : MonoBehaviour
 		if (iscop)
 		{
 			target = GameObject.Find("Helicopter").transform;
-			target2 = ((Transform)((Transform)target.transform.Find("Body")).transform.Find("Spotlight")).gameObject;
+			target2 = target.transform.Find("Body").transform.Find("Spotlight").gameObject;
 			target2.AddComponent(typeof(AudioSource));
 			target2.audio.clip = sound;
 			target2.audio.loop = true;
@@ -48,21 +48,21 @@ public class megalka : MonoBehaviour
 		
 		if (forward)
 		{
-			((Light)(object)GetComponent(typeof(Light))).range = ((Light)(object)GetComponent(typeof(Light))).range + Time.deltaTime * speed;
+			((Light)GetComponent(typeof(Light))).range = ((Light)GetComponent(typeof(Light))).range + Time.deltaTime * speed;
 		}
 		else
 		{
-			((Light)(object)GetComponent(typeof(Light))).range = ((Light)(object)GetComponent(typeof(Light))).range - Time.deltaTime * speed;
+			((Light)GetComponent(typeof(Light))).range = ((Light)GetComponent(typeof(Light))).range - Time.deltaTime * speed;
 		}
 		
 		// Range swings between min and max. Direction flips only after a bound is passed, so it
 		// can overshoot by one frame's step.
-		if (!(((Light)(object)GetComponent(typeof(Light))).range >= min))
+		if (!(((Light)GetComponent(typeof(Light))).range >= min))
 		{
 			forward = true;
 		}
 		
-		if (!(((Light)(object)GetComponent(typeof(Light))).range <= max))
+		if (!(((Light)GetComponent(typeof(Light))).range <= max))
 		{
 			forward = false;
 		}

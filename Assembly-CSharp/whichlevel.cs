@@ -10,10 +10,10 @@ public class whichlevel : MonoBehaviour
 	public virtual void  Awake ()
 	{
 		// The level number is the y position of "nowlevel", truncated to an int.
-		nowlevel = ((int)GameObject.Find("nowlevel").transform.position.y);
-		if (((UnityEngine.Object)((Component)this).gameObject).name != "cars")
+		nowlevel = (int)GameObject.Find("nowlevel").transform.position.y;
+		if (gameObject.name != "cars")
 		{
-			((Behaviour)(Camera)(object)GameObject.Find("AnimaCamera").GetComponent(typeof(Camera))).enabled = true;
+			((Camera)GameObject.Find("AnimaCamera").GetComponent(typeof(Camera))).enabled = true;
 		}
 		
 		// Cars repeat every five levels: level 12 enables CarObjects[1]. Levels outside 1–20
