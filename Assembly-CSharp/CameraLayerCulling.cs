@@ -9,10 +9,10 @@ public class CameraLayerCulling : MonoBehaviour
 	
 	// Use this for initialization
 	public new void  Start (){
-		float[] l = new float[32];  
+		float[] distances = new float[32];  
 		// Only layer 10 culls, beyond 2 units. Zero entries keep the far clip plane.
-		l[0+10] = 2; 
-		camera.layerCullDistances = l;
+		distances[10] = 2; 
+		camera.layerCullDistances = distances;
 	}
 	
 	public new void  Main (){

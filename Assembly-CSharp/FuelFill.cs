@@ -40,8 +40,7 @@ public class FuelFill : MonoBehaviour {
 	
 	public void Update () {
 	float size = sized * (max / 100);
-	Rect pos;
-	pos = ((GUITexture)flot.GetComponent(typeof(GUITexture))).pixelInset;
+	Rect pos = ((GUITexture)flot.GetComponent(typeof(GUITexture))).pixelInset;
 	pos.width = size;
 	((GUITexture)flot.GetComponent(typeof(GUITexture))).pixelInset = pos;
 	// Fills at 275 / dist percent per second. A dist of 550 fills the bar in 200 seconds.

@@ -184,13 +184,10 @@ public class GameManager : MonoBehaviour
 
         //Wait until the level is loaded
         float loadingTime = 0;
-        bool interstitialReq = false;
 
         //Shows the interstitial on the loading screen
         if (interstitialPending)
         {
-            interstitialReq = true;
-
             // Waits up to three seconds for the interstitial, ending early once
             // interstitialPending is cleared.
             do

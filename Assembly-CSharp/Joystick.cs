@@ -122,7 +122,7 @@ public class Joystick : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, I
         }
         // Clamping keeps the knob within a circle of radius MovementRange, so each input stays
         // within -1 to 1.
-        transform.position = Vector3.ClampMagnitude(new Vector3(newPos.x, newPos.y, newPos.z), MovementRange) + m_StartPos;
+        transform.position = Vector3.ClampMagnitude(newPos, MovementRange) + m_StartPos;
         UpdateVirtualAxes(transform.position);
     }
 

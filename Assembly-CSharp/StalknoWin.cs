@@ -32,7 +32,7 @@ public class StalknoWin : MonoBehaviour
     {
         if (!already) 
         {
-            if ((FuelFill.win)) 
+            if (FuelFill.win) 
             {
                 Instantiate(bullet, startPoint.position, startPoint.rotation);
                 ingame1.active = false;

@@ -37,10 +37,9 @@ public class arrow : MonoBehaviour
     
     public virtual void Update() 
     {
-        bool followOwner = true;
         // Until the car is found, act stays false, so presled arrows keep target1.
         if(!already) act = false;
-        if(ismini == followOwner) target = ((arrow)owner.GetComponent(typeof(arrow))).target;
+        if(ismini) target = ((arrow)owner.GetComponent(typeof(arrow))).target;
         if (presled) 
         {
             // These use act from the previous frame, because act is recomputed just below.

@@ -56,9 +56,7 @@ public class distance : MonoBehaviour
 		// less the text clears and step two hides.
 		if (show && PreviousDistance > 75)
 		{
-			float k;
-			k = PreviousDistance - 75;
-			((Text)GetComponent(typeof(Text))).text = k.ToString("f0") + " M";
+			((Text)GetComponent(typeof(Text))).text = (PreviousDistance - 75).ToString("f0") + " M";
 		}
 		else
 		{

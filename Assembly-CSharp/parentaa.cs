@@ -19,12 +19,11 @@ public class parentaa : MonoBehaviour
 		
 	transform.position = target.position;
 	transform.rotation = target.rotation;
-		float k;
-		Vector3 l = transform.position;
+		Vector3 position = transform.position;
 		// Takes target's pose, then lifts 0.848 units, so a target at y=1 gives y=1.848.
-		l.y = k = transform.position.y + 0.848f;
+		position.y = transform.position.y + 0.848f;
 
-transform.position = l;
+transform.position = position;
 // Hides four tire meshes and the body mesh. Each child path must match the hierarchy exactly.
 target.transform.Find("WheelFR1").transform.Find("CamberTransform").transform.Find("Tire").transform.Find("Mesh3").gameObject.renderer.enabled = false;
 target.transform.Find("WheelFL2").transform.Find("CamberTransform").transform.Find("Tire").transform.Find("Mesh2").gameObject.renderer.enabled = false;

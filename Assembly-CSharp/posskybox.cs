@@ -7,12 +7,11 @@ public class posskybox : MonoBehaviour
 
 
 		public new void  Start () {
-	int h;
-		Vector3 l = transform.position;
+		Vector3 position = transform.position;
 
 		// Sets a fixed height of 3284 once. x and z keep their values.
-		l.y = h =  3284;
-		transform.position = l;
+		position.y = 3284;
+		transform.position = position;
 	
 		}
 	public new void  Update ()

@@ -9,10 +9,10 @@ public class rotatioz : MonoBehaviour
 	
 	// Update is called once per frame
 	public new void  Update (){
-		Quaternion l = transform.rotation;
+		Quaternion rotation = transform.rotation;
 		// Raw quaternion z follows negated sideways device tilt each frame.
-		l.z = -Input.acceleration.x;
-		transform.rotation = l;
+		rotation.z = -Input.acceleration.x;
+		transform.rotation = rotation;
 	}
 	public new void  Main (){
 		

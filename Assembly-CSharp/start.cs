@@ -10,12 +10,11 @@ public GameObject carprs;
 	
 	transform.position = carprs.transform.position;
 	transform.rotation = carprs.transform.rotation;
-		float k;
-		Vector3 l = transform.position;
+		Vector3 position = transform.position;
 		// Copies carprs's pose, then raises it 0.8 units. carprs must exist at Start.
-		l.y = k = transform.position.y +0.8f;
+		position.y = transform.position.y +0.8f;
 		
-		transform.position = l;
+		transform.position = position;
 	}
 	public new void  Main (){
 		

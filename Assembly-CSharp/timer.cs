@@ -51,8 +51,7 @@ public class timer : MonoBehaviour {
 	{}else{fuel_.color = Color.red;}
 	
 	float size = sized * (max / 100);
-	Rect pos;
-	pos = fuel_.pixelInset;
+	Rect pos = fuel_.pixelInset;
 	pos.width = size;
 	fuel_.pixelInset = pos;
 	
@@ -65,7 +64,7 @@ public class timer : MonoBehaviour {
 		ingame1.active = false;
 		ingame3.active = false;
 		uis.active=true;
-		Rigidbody instantiatedProjectile = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;	
+		Instantiate(bullet, transform.position, transform.rotation);	
 		((ObjectRevealer)GameObject.Find("iaso").GetComponent(typeof(ObjectRevealer))).ShowObject();
 		
 		// With timeScale 0, deltaTime is 0, so timer1 stays at 0.5 and this block runs only once.

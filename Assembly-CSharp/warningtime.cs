@@ -32,7 +32,7 @@ public class warningtime : MonoBehaviour
 						ingame3.active = false;
 			GameOverPanel.active = true;
 			
-	Rigidbody bullet2 = Instantiate(bullet,transform.position,	transform.rotation) as Rigidbody;
+	Instantiate(bullet,transform.position,	transform.rotation);
 			((ObjectRevealer) GameObject .Find ("iaso").GetComponent(typeof(ObjectRevealer))).ShowObject();
 			// With timeScale zero, deltaTime is zero, so 0.5 stays and this block runs only once.
 			RemainingTime = 0.5f;
