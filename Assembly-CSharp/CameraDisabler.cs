@@ -4,17 +4,17 @@ using System.Collections;
 [System.Serializable]
 public class CameraDisabler : MonoBehaviour
 {
-	public new IEnumerator Start (){
+	public IEnumerator Start (){
 		// The camera renders for 0.4 s after start, then is switched off.
 		yield return new WaitForSeconds (0.4f);
 		camera.enabled = false;
 	}
 	
 	// Update is called once per frame
-	public new void  Update (){
+	public void  Update (){
 		
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

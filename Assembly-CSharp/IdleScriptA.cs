@@ -9,15 +9,15 @@ public class IdleScriptA : MonoBehaviour
 
 
 	// Use this for initialization
-	public new void  Start (){
+	public void  Start (){
 		
 	}
 	
 	// Update is called once per frame
-	public new void  Update (){
+	public void  Update (){
 		
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

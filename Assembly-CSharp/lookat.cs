@@ -9,11 +9,11 @@ public class lookat : MonoBehaviour
 	/// <summary>
 	/// Re-aims every frame so the facing follows target as it moves.
 	/// </summary>
-	public new void  Update (){
+	public void  Update (){
 		
 	transform.LookAt(target);
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

@@ -7,15 +7,15 @@ using UnityEngine;
 public class metal : MonoBehaviour
 {
 
-	public new void  Start (){
+	public void  Start (){
 		
 	}
 	
 	// Update is called once per frame
-	public new void  Update (){
+	public void  Update (){
 		
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

@@ -10,7 +10,7 @@ public class parentaa : MonoBehaviour
 
 	
 	// Use this for initialization
-	public new IEnumerator Start (){
+	public IEnumerator Start (){
 	// Runs after a 0.25 s delay. COP must exist by then, since Find returns null otherwise.
 	yield return new WaitForSeconds(0.25f);
 		
@@ -33,7 +33,7 @@ target.transform.Find("Body").transform.Find("MainBody").transform.Find("Center"
 	}
 	
 	
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

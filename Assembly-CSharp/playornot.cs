@@ -4,7 +4,7 @@ using UnityEngine;
 public class playornot : MonoBehaviour
 {
 	public bool play;
-	public new void  Start (){
+	public void  Start (){
 	// The Sound object must exist and carry a sounda component.
 	if (play == true) {
 	((sounda) GameObject.Find("Sound").GetComponent(typeof(sounda))).starts(); 
@@ -15,7 +15,7 @@ public class playornot : MonoBehaviour
 	}
 	}
 	
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

@@ -6,7 +6,7 @@ public class posskybox : MonoBehaviour
 
 
 
-		public new void  Start () {
+		public void  Start () {
 		Vector3 position = transform.position;
 
 		// Sets a fixed height of 3284 once. x and z keep their values.
@@ -14,11 +14,11 @@ public class posskybox : MonoBehaviour
 		transform.position = position;
 	
 		}
-	public new void  Update ()
+	public void  Update ()
 	{
 		
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

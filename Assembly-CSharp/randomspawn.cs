@@ -5,7 +5,7 @@ public class randomspawn : MonoBehaviour
 {
 public int SpawnIndex;
 
-	public new void  Start (){
+	public void  Start (){
 		 // Integer Range excludes the maximum, so the index is 1 to 6, matching SPAWN1 to SPAWN6.
 		 SpawnIndex = Random.Range(1,7);
 		// Each branch copies position and rotation from the named spawn object, which must exist
@@ -33,7 +33,7 @@ public int SpawnIndex;
 	
 	}
 	
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

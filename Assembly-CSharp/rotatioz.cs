@@ -8,13 +8,13 @@ public class rotatioz : MonoBehaviour
 
 	
 	// Update is called once per frame
-	public new void  Update (){
+	public void  Update (){
 		Quaternion rotation = transform.rotation;
 		// Raw quaternion z follows negated sideways device tilt each frame.
 		rotation.z = -Input.acceleration.x;
 		transform.rotation = rotation;
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

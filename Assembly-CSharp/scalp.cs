@@ -11,13 +11,13 @@ public class scalp : MonoBehaviour
 	public float TargetScaleX;
 	
 	// Update is called once per frame
-	public new void  Update () {
+	public void  Update () {
 		ScreenWidth = Screen.width;
 		TargetScaleX = targ1.localScale.x;
 		// For example, 800 px wide at scale 0.5 gives 0.5*100*8*0.95 = 380.
 		max = TargetScaleX*100*(ScreenWidth/100)*0.95f;
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

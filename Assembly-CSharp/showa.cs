@@ -4,12 +4,12 @@ using UnityEngine;
 public class showa : MonoBehaviour
 {
 	public  GameObject obj;
-	public new void  shows (){
+	public void  shows (){
 		
 	// Enables obj when shows is called. Nothing here disables it again.
 	obj.active = true;
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

@@ -12,8 +12,8 @@ public class skidtiming : MonoBehaviour
 	public bool already = false;
 
 
-		public new Vector3[] posito = new Vector3[4];
-	public new void  Awake (){
+		public Vector3[] posito = new Vector3[4];
+	public void  Awake (){
 	posito[1] =  new Vector3(-102,0,00);
 	posito[2] =  new Vector3(-77.3f,0,-187.7f);
 	posito[3] =  new Vector3(-4.42f,0,283.1f);
@@ -24,7 +24,7 @@ public class skidtiming : MonoBehaviour
 	}
 	
 	// Use this for initialization
-	public new IEnumerator Start (){
+	public IEnumerator Start (){
 		// The sound plays once after times seconds. Update fades volume only after that.
 		yield return new WaitForSeconds (times);
 		audio.PlayOneShot(sound);
@@ -32,7 +32,7 @@ public class skidtiming : MonoBehaviour
 	}
 	
 	// Update is called once per frame
-	public new void  Update (){
+	public void  Update (){
 		
 		if(already == true)
 		if(audio.volume > 0)
@@ -40,7 +40,7 @@ public class skidtiming : MonoBehaviour
 			audio.volume -= Time.deltaTime * speed;
 		}
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

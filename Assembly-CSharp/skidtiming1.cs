@@ -10,13 +10,13 @@ public class skidtiming1 : MonoBehaviour
 	public bool already = false;
 
 	// Use this for initialization
-	public new IEnumerator Start (){
+	public IEnumerator Start (){
 		yield return new WaitForSeconds (times);
 		already = true;
 	}
 	
 	// Update is called once per frame
-	public new void  Update (){
+	public void  Update (){
 		
 		if(already == true)
 		if(audio.volume > 0.2f)
@@ -24,7 +24,7 @@ public class skidtiming1 : MonoBehaviour
 			audio.volume -= Time.deltaTime * speed;
 		}
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

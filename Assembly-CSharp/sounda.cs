@@ -11,13 +11,13 @@ public class sounda : MonoBehaviour
 	/// <summary>
 	/// starts and stops only set play. Nothing here touches audio.
 	/// </summary>
-	public new void  starts (){
+	public void  starts (){
 		play = true;
    } 
-	public new void  stops (){
+	public void  stops (){
 		play = false;
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

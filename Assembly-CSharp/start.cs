@@ -5,7 +5,7 @@ public class start : MonoBehaviour
 {
 public GameObject carprs;
 
-	public new void  Start (){
+	public void  Start (){
 	carprs = GameObject.Find ("carprs");
 	
 	transform.position = carprs.transform.position;
@@ -16,7 +16,7 @@ public GameObject carprs;
 		
 		transform.position = position;
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

@@ -19,7 +19,7 @@ public class store : MonoBehaviour
 	public float dist;
 	public float mindist;
 	
-		public new void  Awake (){
+		public void  Awake (){
 		// Warnings show beyond 700 units from globalcenter. Exactly 700 counts as inside.
 		mindist = 700;
 		// Helicopter and globalcenter must exist when Awake runs, because Update reads both every
@@ -28,7 +28,7 @@ public class store : MonoBehaviour
 		GlobalCenter = GameObject.Find("globalcenter").transform;
 		}
 		
-	public new void  Update (){
+	public void  Update (){
 		 dist = Vector3.Distance(Helicopter.transform.position, GlobalCenter.transform.position);
 		if(dist<=mindist)
 		{
@@ -41,7 +41,7 @@ public class store : MonoBehaviour
 			warntime.active = true;
 			}
 		}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

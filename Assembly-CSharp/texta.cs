@@ -8,10 +8,10 @@ public class texta : MonoBehaviour
 {
 public GUIText target;
 
-	public new void  Update (){
+	public void  Update (){
 		
 	}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

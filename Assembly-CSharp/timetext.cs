@@ -7,7 +7,7 @@ public class timetext : MonoBehaviour
 
 	public float tim;
 			
-		public new IEnumerator Start (){
+		public IEnumerator Start (){
 		// Clears the Text after tim seconds. This needs a UI Text component here.
 		yield return new WaitForSeconds(tim);
 		
@@ -15,7 +15,7 @@ public class timetext : MonoBehaviour
 		}
 	
 		
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

@@ -6,7 +6,7 @@ public class tuto2 : MonoBehaviour
 {
 public GameObject tutorial;
 public bool UseOwnAnimation;	
-	public new IEnumerator OnTriggerEnter (Collider heli){
+	public IEnumerator OnTriggerEnter (Collider heli){
 		// Only colliders tagged ololo start the tutorial, while it has not been destroyed.
 		if(heli.tag == "ololo" && tutorial)
 		{
@@ -38,7 +38,7 @@ public bool UseOwnAnimation;
 
 		
 		}
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }

@@ -10,16 +10,16 @@ public class warningtime : MonoBehaviour
 	public GameObject ingame1;
 		public GameObject ingame3;
 	public Rigidbody bullet;
-	public new void  Start (){
+	public void  Start (){
 		ingame1 = ((store) GameObject.Find("newPack").GetComponent(typeof(store))).ingame;
 	}
 
-	public new void  OnEnable (){
+	public void  OnEnable (){
 		// Each enable restarts the countdown at 10 seconds.
 		RemainingTime = 10;
 	}
 	
-	public  new void  Update () {
+	public  void  Update () {
 		((UnityEngine.UI.Text) GetComponent(typeof(UnityEngine.UI.Text))).text = ""+RemainingTime.ToString("f0");
 		RemainingTime -= Time.deltaTime;
 		// Writing !(x>0) also catches exactly zero.
@@ -48,7 +48,7 @@ public class warningtime : MonoBehaviour
 	}
 	
 	
-	public new void  Main (){
+	public void  Main (){
 		
 	}
 }
