@@ -5,7 +5,7 @@ using UnitySampleAssets.CrossPlatformInput;
 using Xunit;
 
 /// <summary>
-/// Jobs 6 and 8 to 12, in level one's scene: the helicopter at the centre, the car 300 units ahead.
+/// The chase in level one's scene: the helicopter at the centre, the car 300 units ahead.
 /// </summary>
 public class ChaseTests : SceneTest
 {

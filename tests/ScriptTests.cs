@@ -5,7 +5,7 @@ using Xunit;
 using Type = System.Type;
 
 /// <summary>
-/// Job 7 and jobs 13 to 19: the keyboard knob, checkpoints, the guide arrow, the siren, the car
+/// The keyboard knob, checkpoints, the guide arrow, the siren, the car
 /// dressing, the tutorial hints, the music switch and the screen and camera helpers.
 /// </summary>
 public class ScriptTests : SceneTest
