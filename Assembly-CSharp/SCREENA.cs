@@ -7,7 +7,6 @@ public class SCREENA : MonoBehaviour
 {
     public float size = 0.0f;
 
-    public SCREENA () {}
     // Update is called once per frame
     public void Update ()
     {

@@ -6,7 +6,6 @@ using UnityEngine.UI;
 [Serializable]
 public class TriggerEnabler : MonoBehaviour
 {
-    public TriggerEnabler () {}
     // Use this for initialization
     public IEnumerator Start() {
         // Start runs as a coroutine, so this delay blocks nothing.

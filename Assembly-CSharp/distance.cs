@@ -44,7 +44,7 @@ public class distance : MonoBehaviour
 			dist = Vector3.Distance(target.position, helic.position);
 		}
 		
-		if (torial1 && !(dist >= mino))
+		if (torial1 && dist < mino)
 		{
 			StepOneObject.active = false;
 			StepTwoObject.active = true;

@@ -7,10 +7,6 @@ using UnityEngine;
 [Serializable]
 public class fuels : MonoBehaviour
 {
-	public fuels ()
-	{
-	}
-	
 	public virtual void  Start ()
 	{
 	}

@@ -34,7 +34,7 @@ public class megalka : MonoBehaviour
 		if (iscop && Time.timeScale != 0)
 		{
 			dist = Vector3.Distance(target.position, transform.position);
-			if (!(dist >= mindist))
+			if (dist < mindist)
 			{
 				// Volume is 1 - dist/mindist: mindist 50, dist 10 gives 0.8, and it is silent at
 				// or beyond mindist.
@@ -57,12 +57,12 @@ public class megalka : MonoBehaviour
 		
 		// Range swings between min and max. Direction flips only after a bound is passed, so it
 		// can overshoot by one frame's step.
-		if (!(((Light)GetComponent(typeof(Light))).range >= min))
+		if (((Light)GetComponent(typeof(Light))).range < min)
 		{
 			forward = true;
 		}
 		
-		if (!(((Light)GetComponent(typeof(Light))).range <= max))
+		if (((Light)GetComponent(typeof(Light))).range > max)
 		{
 			forward = false;
 		}

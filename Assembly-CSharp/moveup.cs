@@ -7,10 +7,6 @@ using UnityEngine;
 [Serializable]
 public class moveup : MonoBehaviour
 {
-	public moveup ()
-	{
-	}
-	
 	public virtual void  Start ()
 	{
 	}

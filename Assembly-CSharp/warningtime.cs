@@ -20,10 +20,9 @@ public class warningtime : MonoBehaviour
 	}
 	
 	public  void  Update () {
-		((UnityEngine.UI.Text) GetComponent(typeof(UnityEngine.UI.Text))).text = ""+RemainingTime.ToString("f0");
+		((UnityEngine.UI.Text) GetComponent(typeof(UnityEngine.UI.Text))).text = RemainingTime.ToString("f0");
 		RemainingTime -= Time.deltaTime;
-		// Writing !(x>0) also catches exactly zero.
-		if(!(RemainingTime>0))
+		if(RemainingTime <= 0)
 		{
 
 			
